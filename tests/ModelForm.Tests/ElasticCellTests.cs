@@ -114,15 +114,16 @@ namespace ModelForm.Tests
         public void InnerPointsFollowTheOuterCornersBilinearly()
         {
             ElasticCellMatrix matrix = new ElasticCellMatrix(2, 2, 9, 6, -9, 6);
-            matrix.SetMovingDistance(1, 2, 0, 0, 0, 0, 0, 0);
+            matrix.SetMovingDistance(1, 2, 0, 0, 0, -4, 0, 0);
             Assert.Equal(-8, matrix.CellOfAll.EndX0);
             Assert.Equal(8, matrix.CellOfAll.EndY0);
             Assert.Equal(9, matrix.CellOfAll.EndX1);
-            Assert.Equal(-6, matrix.CellOfAll.EndY2);
+            Assert.Equal(-10, matrix.CellOfAll.EndY2);
             Assert.Equal(0.5, matrix.Cells[0].EndX1); //середина верхньої сторони
             Assert.Equal(7, matrix.Cells[0].EndY1);
+            Assert.Equal(-2, matrix.Cells[1].EndY2); //середина правої сторони
             Assert.Equal(0.25, matrix.Cells[0].EndX2); //центр
-            Assert.Equal(0.5, matrix.Cells[3].EndY0);
+            Assert.Equal(-0.5, matrix.Cells[3].EndY0);
             Assert.Equal(9, matrix.Cells[3].EndX2); //кут, що не рухався
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -90,6 +91,29 @@ namespace ModelForm.Tests
             Assert.Contains("提示时间：2026-12-02 10:15:00", text);
             Assert.Contains("看好新能源板块的中期走势。", text);
             Assert.Equal("zhangsan|10", File.ReadAllLines(Path.Combine(dir, "users.txt"))[0]);
+        }
+
+        [Fact]
+        public void NonMemberPaysOnceForAPaidViewpoint()
+        {
+            ListView list = Show("1");
+            List<string> titles = Ui.Answer(Ui.Press("OK"));
+            Assert.Contains("看好新能源板块的中期走势。", ClickRow(list, 1)); //ok
+            Assert.Single(titles);
+            Assert.Equal("zhangsan|5", File.ReadAllLines(Path.Combine(dir, "users.txt"))[0]);
+            titles = Ui.Answer(Ui.Press("OK"), Ui.Press("OK"));
+            Assert.Contains("看好新能源板块的中期走势。", ClickRow(list, 1)); //ok1
+            Assert.Equal(2, titles.Count);
+            Assert.Equal("zhangsan|5", File.ReadAllLines(Path.Combine(dir, "users.txt"))[0]);
+
+            LoginForm.info.Username = "lisi";
+            titles = Ui.Answer(Ui.Press("Cancel"));
+            Ui.Run(panel, "listView1_Click");
+            Assert.Single(titles);
+            titles = Ui.Answer(Ui.Press("OK"), Ui.Press("OK"));
+            Ui.Run(panel, "listView1_Click");
+            Assert.Equal(2, titles.Count); //no: 积分不足
+            Assert.Equal("lisi|2", File.ReadAllLines(Path.Combine(dir, "users.txt"))[1]);
         }
 
         [Fact]

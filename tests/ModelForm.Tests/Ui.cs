@@ -68,13 +68,17 @@ namespace ModelForm.Tests
             }
         }
 
+        static Timer pending;
+
         // кожна дія - для наступного модального вікна; повертає заголовки вікон, на які відповіли
         public static List<string> Answer(params Action<Form>[] steps)
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             List<string> titles = new List<string>();
-            Timer timer = new Timer();
+            if (pending != null)
+                pending.Stop(); //вікна, на які не відповіли в попередньому тесті
+            Timer timer = pending = new Timer();
             timer.Interval = 100;
             timer.Tick += (s, e) =>
             {

@@ -17,10 +17,9 @@ namespace ModelForm
         {
             InitializeComponent();
             ElasticCell.ElasticCell cell = new ElasticCell.ElasticCell();
-            dataGridView1.Rows.Add("1", cell.X0, cell.Y0, 0, 0);
-            dataGridView1.Rows.Add("2", cell.X1, cell.Y1, 0, 0);
-            dataGridView1.Rows.Add("3", cell.X2, cell.Y2, 0, 0);
-            dataGridView1.Rows.Add("4", cell.X3, cell.Y3, 0, 0);
+            double[] corners = { cell.X0, cell.Y0, cell.X1, cell.Y1, cell.X2, cell.Y2, cell.X3, cell.Y3 };
+            for (int i = 0; i < 4; i++) //текст, щоб невірне значення дійшло до перевірки
+                dataGridView1.Rows.Add((i + 1).ToString(), corners[2 * i].ToString(), corners[2 * i + 1].ToString(), "0", "0");
         }
 
         /// <summary>

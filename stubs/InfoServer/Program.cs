@@ -51,12 +51,12 @@ namespace InfoServer
 
         static string Answer(HttpListenerRequest request, string dir)
         {
-            string[] viewpoints = Lines(dir, "viewpoints.txt");
             switch (request.Url.AbsolutePath)
             {
                 case "/ViewPoint/showViewPoint.jsp":
-                    return string.Concat(viewpoints.Select(line => line + "|"));
+                    return string.Concat(Lines(dir, "viewpoints.txt").Select(line => line + "|"));
                 case "/admin/info.txt":
+                    string[] viewpoints = Lines(dir, "viewpoints.txt");
                     return "3|" + (viewpoints.Length > 0 ? viewpoints.Last().Split('|')[0] : "");
                 case "/admin/UserInfo/UpdateIntegral.jsp":
                     return UpdateIntegral(request.QueryString, dir);

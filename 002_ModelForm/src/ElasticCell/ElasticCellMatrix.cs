@@ -11,7 +11,6 @@ namespace ElasticCell
         int cols;
         ElasticCell cellOfAll; //комірка всієї матриці
         List<ElasticCell> cells = new List<ElasticCell>();
-        double[] moving = new double[8]; //переміщення зовнішніх кутів
 
         public ElasticCellMatrix(int rows, int cols, double cellWidth, double cellHeight, double x0, double y0)
         {
@@ -38,19 +37,19 @@ namespace ElasticCell
         /// </summary>
         public void SetMovingDistance(double dx0, double dy0, double dx1, double dy1, double dx2, double dy2, double dx3, double dy3)
         {
-            moving = new double[] { dx0, dy0, dx1, dy1, dx2, dy2, dx3, dy3 };
+            double[] moving = { dx0, dy0, dx1, dy1, dx2, dy2, dx3, dy3 }; //переміщення зовнішніх кутів
             cellOfAll.SetMovingDistance(dx0, dy0, dx1, dy1, dx2, dy2, dx3, dy3);
             for (int k = 0; k < cells.Count; k++)
             {
                 int i = k / cols;
                 int j = k % cols;
-                double[] m0 = Moving(i, j), m1 = Moving(i, j + 1), m2 = Moving(i + 1, j + 1), m3 = Moving(i + 1, j);
+                double[] m0 = Moving(moving, i, j), m1 = Moving(moving, i, j + 1), m2 = Moving(moving, i + 1, j + 1), m3 = Moving(moving, i + 1, j);
                 cells[k].SetMovingDistance(m0[0], m0[1], m1[0], m1[1], m2[0], m2[1], m3[0], m3[1]);
             }
         }
 
         //переміщення вузла сітки (рядок i, стовпець j)
-        double[] Moving(int i, int j)
+        double[] Moving(double[] moving, int i, int j)
         {
             double u = (double)j / cols;
             double v = (double)i / rows;

@@ -13,6 +13,11 @@ namespace ViewPointExample
         [STAThread]
         static void Main(string[] args)
         {
+            if (args.Length < 2)
+            {
+                Console.WriteLine("用法：ViewPointExample.exe 用户名 用户类型");
+                return;
+            }
             LoginForm.info = new UserInfo();
             LoginForm.info.Username = args[0];
             LoginForm.info.UserType = args[1];

@@ -46,6 +46,7 @@ namespace ModelForm.Tests
                 Assert.Equal(2.0, nodes[0, 1].Value);
                 Assert.Equal(2.0, nodes[1, 1].Value);
                 Assert.Equal("Зафіксовано", nodes[2, 0].Value);
+                Assert.Equal(5, Ui.Field<DataGridView>(form, "dataGridView_steel").RowCount);
                 Assert.Equal("Не зафіксовано", nodes[2, 1].Value);
                 Assert.Equal("Завантажено файл " + Sample, Ui.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
                 Assert.Equal(Color.Black.ToArgb(), At(form, 2.15, 2)); //вузол 2
@@ -102,7 +103,14 @@ namespace ModelForm.Tests
                 var titles = Ui.Answer(Ui.File(path, "Save"), Ui.Press("OK"));
                 Ui.Click(form, "menuItemSaveToFile");
                 Assert.Equal("Повідомлення", titles.Last());
-                Assert.Equal("Результати розрахунку плоскої конструкції\r\n", File.ReadAllText(path));
+                string[] lines = File.ReadAllLines(path);
+                Assert.Equal(6, lines.Length);
+                Assert.Equal("Результати розрахунку плоскої конструкції", lines[0]);
+                //стержні зразка: 1-2, 1-3, 2-3, 1-4, 3-4
+                double[] length = { 2.828427, 4.472136, 2, 6, 2.828427 }, area = { 0.002, 0.001, 0.002, 0.002, 0.002 };
+                for (int i = 0; i < 5; i++)
+                    Assert.Equal("Стержень " + (i + 1) + ": довжина " + length[i] + ", модуль пружності " + 2.1e11
+                        + ", площа перерізу " + area[i] + ", жорсткість " + 2.1e11 * area[i] / length[i], lines[i + 1]);
             }
         }
 
@@ -114,13 +122,19 @@ namespace ModelForm.Tests
             try
             {
                 List<Node> list = new List<Node> { new Node(9, 9, 9, false) };
-                Konvert.ReadFrom(WriteFile("3d\n2\n0\n\n\n2 0.5 -1.5 2\nx\n0 0\t0 1\n1.5  2 3 0\n"), ref list);
+                List<Steel> steels = new List<Steel>();
+                Konvert.ReadFrom(WriteFile("3d\n2\n0\n\n\n2 0.5 -1.5 2\nx\n0 0\t0 1\n1.5  2 3 0\nx\n0 0\n1 0\n\n0 0\n2.5 0\n\n0 0\n0.001 0\n"), ref list, ref steels);
                 Assert.Equal(2, list.Count);
                 Assert.True(list[0].stated);
                 Assert.False(list[1].stated);
                 Assert.Equal(new[] { 1.5, 2, 3 }, new[] { list[1].X, list[1].Y, list[1].Z });
                 Assert.Equal(new[] { 0.5, -1.5, 2 }, new[] { list[1].P.X, list[1].P.Y, list[1].P.Z });
                 Assert.Null(list[0].P);
+                Assert.Equal(new[] { 2.5, 0.001 }, new[] { steels.Single().length, steels[0].F_cross_area });
+
+                Konvert.ReadFrom(WriteFile("2d\n1\n0\n1 0 -1\nx\n0 0 1\n"), ref list, ref steels); //без стержнів
+                Assert.Single(list);
+                Assert.Empty(steels);
             }
             finally
             {
@@ -133,11 +147,14 @@ namespace ModelForm.Tests
         [InlineData("a\n2\n0\n1 0 -1\nx\n0 0 1\n1.5x 0 0\n")] //не число
         [InlineData("a\n2\n0\n3 0 -1\nx\n0 0 1\n1 0 0\n")] //навантаження на вузол, якого немає
         [InlineData("a\n2\n0\n1 0 -1\nx\n0 0 1\n")] //вузлів менше, ніж сказано
+        [InlineData("a\n2\n0\n1 0 -1\nx\n0 0 1\n1 0 0\nx\n0 0\n1 0\n\n0 0\n2 0\n")] //стержень без площі перерізу
         public void KonvertThrowsOnAFileThatDoesNotFit(string text)
         {
             List<Node> list = new List<Node>();
-            Assert.ThrowsAny<Exception>(() => Konvert.ReadFrom(WriteFile(text), ref list));
+            List<Steel> steels = new List<Steel>();
+            Assert.ThrowsAny<Exception>(() => Konvert.ReadFrom(WriteFile(text), ref list, ref steels));
             Assert.Empty(list);
+            Assert.Empty(steels);
         }
 
         [Fact]

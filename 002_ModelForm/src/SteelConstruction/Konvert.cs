@@ -14,10 +14,12 @@ namespace SteelConstruction
         /// Формат файлу:
         /// 1-й рядок - довільний; кількість вузлів; 0;
         /// рядок навантаження "k Px Py [Pz]" (k - номер вузла, з 1); ще один рядок;
-        /// далі рядок на вузол "x y [z] s" (s = 1 - вузол зафіксовано, 0 - ні).
+        /// далі рядок на вузол "x y [z] s" (s = 1 - вузол зафіксовано, 0 - ні);
+        /// далі (якщо є) ще один рядок; матриця зв'язків, рядок b, стовпець i (1 - стержень між вузлами i та b),
+        /// до порожнього рядка; довжини стержнів так само, до порожнього рядка; площі перерізу - до кінця файлу.
         /// Файл невірного формату викликає виняток.
         /// </summary>
-        public static void ReadFrom(string filename, ref List<Node> list)
+        public static void ReadFrom(string filename, ref List<Node> list, ref List<Steel> steels)
         {
             string[] lines = File.ReadAllLines(filename);
             int k = 1;
@@ -44,7 +46,28 @@ namespace SteelConstruction
                 nodes.Add(node);
             }
             nodes[index].P = P;
+
+            k++;
+            List<string[]> conn = Block(lines, ref k);
+            List<string[]> li = Block(lines, ref k);
+            List<string[]> F = Block(lines, ref k);
+            List<Steel> rods = new List<Steel>();
+            for (int b = 0; b < conn.Count; b++)
+                for (int i = 0; i < count_node; i++)
+                    if (int.Parse(conn[b][i]) == 1)
+                        rods.Add(new Steel(nodes[i], nodes[b], Number(li[b][i]), Number(F[b][i])));
             list = nodes;
+            steels = rods;
+        }
+
+        //рядки до порожнього рядка або до кінця файлу
+        static List<string[]> Block(string[] lines, ref int k)
+        {
+            List<string[]> rows = new List<string[]>();
+            for (; k < lines.Length && lines[k].Trim().Length > 0; k++)
+                rows.Add(Split(lines[k]));
+            k++;
+            return rows;
         }
 
         static string[] Split(string line)

@@ -52,6 +52,14 @@ namespace ModelForm.Tests
                 Assert.Equal(Color.Black.ToArgb(), At(form, 2.15, 2)); //вузол 2
                 Assert.Equal(Color.Red.ToArgb(), At(form, 2, 1)); //навантаження вниз
                 Assert.Equal(Color.DarkGreen.ToArgb(), At(form, -0.25, 0.25)); //опора
+                Assert.Contains("2 - вимірному", Ui.Field<Label>(form, "label3d").Text);
+
+                //просторова конструкція: стовпець Z і стан вузла за ним
+                Ui.Answer(Ui.Press("Yes"), Ui.File(WriteFile("3d\n2\n0\n2 0.5 -1.5 2\nx\n0 0 0 1\n1.5 2 3 0\n"), "Open"));
+                Ui.Click(form, "menuItemLoadFromFile");
+                Assert.Contains("3 - вимірному", Ui.Field<Label>(form, "label3d").Text);
+                Assert.Equal(3.0, nodes[2, 1].Value);
+                Assert.Equal("Зафіксовано", nodes[3, 0].Value);
             }
         }
 

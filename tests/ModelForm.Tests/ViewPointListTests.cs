@@ -70,6 +70,17 @@ namespace ModelForm.Tests
             Assert.Equal("----------查看该信息需要扣除5积分----------", list.Items[1].SubItems[3].Text);
             Assert.Equal(Color.Red, list.Items[1].ForeColor);
             Assert.NotEqual(Color.Red, list.Items[2].ForeColor);
+
+            //服务器连不上：提示，而不是未处理的异常
+            server.Close();
+            using (Form other = new Form())
+            {
+                List<string> titles = Ui.Answer(Ui.Press("OK"));
+                other.Controls.Add(new ViewPointList());
+                other.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { "提示信息" }, titles);
+            }
         }
 
         [Fact]

@@ -411,7 +411,7 @@ namespace ModelForm
             //зчитування даних з файлу
             isSystem3D = false;
             count_iter = 0;
-            Konvert.ReadFrom(filename,ref list_all_node, ref list_steels);
+            isSystem3D = Konvert.ReadFrom(filename,ref list_all_node, ref list_steels);
 
             load = true;
         }

@@ -17,9 +17,9 @@ namespace SteelConstruction
         /// далі рядок на вузол "x y [z] s" (s = 1 - вузол зафіксовано, 0 - ні);
         /// далі (якщо є) ще один рядок; матриця зв'язків, рядок b, стовпець i (1 - стержень між вузлами i та b),
         /// до порожнього рядка; довжини стержнів так само, до порожнього рядка; площі перерізу - до кінця файлу.
-        /// Файл невірного формату викликає виняток.
+        /// Файл невірного формату викликає виняток. Повертає true для просторової конструкції.
         /// </summary>
-        public static void ReadFrom(string filename, ref List<Node> list, ref List<Steel> steels)
+        public static bool ReadFrom(string filename, ref List<Node> list, ref List<Steel> steels)
         {
             string[] lines = File.ReadAllLines(filename);
             int k = 1;
@@ -58,6 +58,7 @@ namespace SteelConstruction
                         rods.Add(new Steel(nodes[i], nodes[b], Number(li[b][i]), Number(F[b][i])));
             list = nodes;
             steels = rods;
+            return isSystem3D;
         }
 
         //рядки до порожнього рядка або до кінця файлу

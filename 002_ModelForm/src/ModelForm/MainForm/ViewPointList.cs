@@ -64,6 +64,8 @@ namespace ModelForm.MainForm
 		private void ViewPointList_Load(object sender,System.EventArgs e)
 		{
 			listView1.Scrollable=false;
+			try
+			{
 			//建立webrequest对象对应页
 			WebRequest wReq=WebRequest.Create("http://"+StrUrl.url+"/ViewPoint/showViewPoint.jsp");
 			wReq.Credentials=CredentialCache.DefaultCredentials;
@@ -75,6 +77,9 @@ namespace ModelForm.MainForm
 			StreamReader sr=new StreamReader(s1,Encoding.Default);
 			//读取jsp输出数据并存到字符串中
 			string line=sr.ReadToEnd().Trim();
+			//关闭读取流和回应对象
+			sr.Close();
+			wResp.Close();
 			//截取数据
 			string[] reads=line.Split('|');
 			//把取出的一个信息存到一个数组，并把所有数组存到一个集合
@@ -110,6 +115,13 @@ namespace ModelForm.MainForm
             listView1.Columns[1].Width = -1;
             listView1.Columns[2].Width = -1;
             listView1.Columns[3].Width = -1;
+			}
+			catch(Exception)
+			{
+				viewPointTime.Stop();
+				MessageBox.Show("网络连接失败！！","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+				Application.Exit();
+			}
 		}		
         /// <summary>
         /// 定时器，每隔30秒检测一次是否有最新信息发布，如果有就取得该条信息，如果没有就继续检测
@@ -132,6 +144,9 @@ namespace ModelForm.MainForm
 				StreamReader sr=new StreamReader(s1,Encoding.Default);
 				//读取jsp输出数据并存到字符串中
 				string line=sr.ReadToEnd();
+				//关闭读取流和回应对象
+				sr.Close();
+				wResp.Close();
 				//截取数据
 				string[] read=line.Split('|');
 				//查看是不是第一次调用该方法，如果是第一次调用就把信息存到集合中，如果不是，就看后台和存入的是否一样，如果不一样就调用查询数据库方法，把该条信息取出来显示
@@ -160,6 +175,9 @@ namespace ModelForm.MainForm
 					  StreamReader sr1=new StreamReader(s2,Encoding.Default);
 					  //读取jsp输出数据并存到字符串中
 					  string line1=sr1.ReadToEnd().Trim();
+					  //关闭读取流和回应对象
+					  sr1.Close();
+					  wResp1.Close();
 					  //截取数据
 					  string[] reads=line1.Split('|');
 					  //把取出的一个信息存到一个数组，并把所有数组存到一个集合
@@ -266,6 +284,9 @@ namespace ModelForm.MainForm
 							StreamReader sr=new StreamReader(s1,Encoding.Default);
 							//读取jsp输出数据并存到字符串中
 							string line=sr.ReadToEnd();
+							//关闭读取流和回应对象
+							sr.Close();
+							wResp.Close();
 							//如果扣除成功返回
 							if(line.Trim().Equals("ok"))
 							{

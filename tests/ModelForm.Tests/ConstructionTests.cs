@@ -72,6 +72,8 @@ namespace ModelForm.Tests
                 Ui.Click(form, "menuItemLoadFromFile");
                 Assert.Equal("Помилка", titles.Last());
                 Assert.Equal(0, Ui.Field<DataGridView>(form, "dataGridView1_node").RowCount);
+                Assert.False(Ui.Field<ToolStripMenuItem>(form, "menuItemCalculate").Enabled);
+                Assert.Equal("Завантаження системи", Ui.Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1").Text);
 
                 Ui.Answer(Ui.Press("No"));
                 Ui.Click(form, "menuItemLoadFromFile");

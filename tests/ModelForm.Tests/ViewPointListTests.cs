@@ -125,6 +125,11 @@ namespace ModelForm.Tests
             Ui.Run(panel, "listView1_Click");
             Assert.Equal(2, titles.Count); //no: 积分不足
             Assert.Equal("lisi|2", File.ReadAllLines(Path.Combine(dir, "users.txt"))[1]);
+
+            server.Close();
+            titles = Ui.Answer(Ui.Press("OK"), Ui.Press("OK"));
+            Ui.Run(panel, "listView1_Click");
+            Assert.Equal(2, titles.Count); //服务器连不上：提示
         }
 
         [Fact]

@@ -146,6 +146,7 @@ namespace ModelForm
                         menuItemToShow.Enabled = false;
                         menuItemRezult.Enabled = false;
                         MessageBox.Show("Невірний формат системи. \n\r Перевірте, будь ласка, правильність формування файла.", "Помилка", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return false;
                     }
 
                     menuItemReactions.Enabled = true;

@@ -272,6 +272,8 @@ namespace ModelForm.MainForm
 						//确定查看就扣除积分
 						if(result==DialogResult.OK)
 						{
+							try
+							{
 							string url1="http://"+StrUrl.url+"/admin/UserInfo/UpdateIntegral.jsp?username="+Uri.EscapeDataString(LoginForm.info.Username ?? "")+"&integral="+content[4]+"&infotype=3&infoid="+content[0];
 							//建立webrequest对象对应页
 							WebRequest wReq=WebRequest.Create(url1);
@@ -319,6 +321,11 @@ namespace ModelForm.MainForm
 							{
 							  MessageBox.Show("对不起，数据库访问失败！！","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 
+							}
+							}
+							catch(Exception)
+							{
+								MessageBox.Show("网络连接失败！！","提示信息",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 							}
 						}
 

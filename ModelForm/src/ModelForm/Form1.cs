@@ -468,24 +468,24 @@ namespace ModelForm
                 bool sta = false;
                 if (isSystem3D)
                 {
-                    if (mas0[3][0].ToString() != '1'.ToString() && mas0[3][0].ToString() != '0'.ToString())
+                    if (mas0[3][0] != '1' && mas0[3][0] != '0')
                     {
                         MessageBox.Show("Файл сформовано у невірному форматі", "Помилка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     else
-                        if (mas0[3][0].ToString() == '1'.ToString()) // вузол зафіксовано
+                        if (mas0[3][0] == '1') // вузол зафіксовано
                             sta = true;
                 }
                 else
                 {
-                    if (mas0[2][0].ToString() != '1'.ToString() && mas0[2][0].ToString() != '0'.ToString())
+                    if (mas0[2][0] != '1' && mas0[2][0] != '0')
                     {
                         MessageBox.Show("Файл сформовано у невірному форматі", "Помилка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     else
-                        if (mas0[2][0].ToString() == '1'.ToString()) // вузол зафіксовано
+                        if (mas0[2][0] == '1') // вузол зафіксовано
                             sta = true;
                 }
                 Node nodeF = new Node(val1, val2, val3, sta);

@@ -231,11 +231,10 @@ namespace ModelForm.MainForm
         /// </summary>
 		private void listView1_Click(object sender, System.EventArgs e)
 		{
-			string index=listView1.SelectedItems[0].Index.ToString();
-			int num=int.Parse(index);
-			string infoid=listView1.Items[num].SubItems[0].Text.ToString().Trim();
-			string time=listView1.Items[num].SubItems[1].Text.ToString().Trim();
-			string title=listView1.Items[num].SubItems[2].Text.ToString().Trim();
+			int num=listView1.SelectedItems[0].Index;
+			string infoid=listView1.Items[num].SubItems[0].Text.Trim();
+			string time=listView1.Items[num].SubItems[1].Text.Trim();
+			string title=listView1.Items[num].SubItems[2].Text.Trim();
 			string conn=null;
 			string[] content=null;
 			//如果点击的是投资观点，就查找该条信息的具体内容

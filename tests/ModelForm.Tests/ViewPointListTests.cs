@@ -40,6 +40,7 @@ namespace ModelForm.Tests
         public void Dispose()
         {
             host.Dispose();
+            panel.Dispose(); //面板的定时器（30秒）不会在后面的测试中触发
             server.Close();
         }
 

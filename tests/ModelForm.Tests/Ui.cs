@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -27,6 +28,8 @@ namespace ModelForm.Tests
 
         public static Form1 OpenForm1()
         {
+            //вікно вибору файлу в Mono, не знайшовши збереженої останньої теки, відкриває робочий стіл, а без нього чекає на відповідь попередженню
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             Form1 form = new Form1();
             form.Show();
             Application.DoEvents();
